@@ -6,6 +6,8 @@ namespace International_Map_of_Horki_town
 {
     public sealed partial class NullBasedIntArray : IEnumerable, IEnumerable<int>
     {
+        public int[] NullBasedArray;
+
         /// <summary>
         /// Fixed at 14 slots, all starting at zero; every loop below assumes this size.
         /// </summary>
@@ -51,6 +53,7 @@ namespace International_Map_of_Horki_town
         /// </summary>
         public static bool operator ==(NullBasedIntArray a, NullBasedIntArray b)
         {
+            if (a is null || b is null) return ReferenceEquals(a, b);
             for (int i = 0; i < 14; i++)
             {
                 if (a.NullBasedArray[i] != b.NullBasedArray[i])
@@ -64,6 +67,7 @@ namespace International_Map_of_Horki_town
         /// </summary>
         public static bool operator !=(NullBasedIntArray a, NullBasedIntArray b)
         {
+            if (a is null || b is null) return !ReferenceEquals(a, b);
             for (int i = 0; i < 14; i++)
             {
                 if (a.NullBasedArray[i] != b.NullBasedArray[i])

@@ -6,6 +6,8 @@ namespace International_Map_of_Horki_town
 {
     public sealed partial class NullBasedPictureArray : IEnumerable, IEnumerable<Picture>
     {
+        public Picture[] NullBasedArray;
+
         /// <summary>
         /// Fixed at 5 slots, all starting as null; the loops below assume this size.
         /// </summary>
@@ -49,6 +51,7 @@ namespace International_Map_of_Horki_town
 
         public static bool operator ==(NullBasedPictureArray a, NullBasedPictureArray b)
         {
+            if (a is null || b is null) return ReferenceEquals(a, b);
             for (int i = 0; i < 5; i++)
             {
                 // Identity, not content: two separate pictures with the same image count as
@@ -64,6 +67,7 @@ namespace International_Map_of_Horki_town
         /// </summary>
         public static bool operator !=(NullBasedPictureArray a, NullBasedPictureArray b)
         {
+            if (a is null || b is null) return !ReferenceEquals(a, b);
             for (int i = 0; i < 5; i++)
             {
                 if (!ReferenceEquals(a.NullBasedArray[i], b.NullBasedArray[i]))

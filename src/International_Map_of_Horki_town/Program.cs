@@ -100,6 +100,24 @@ namespace International_Map_of_Horki_town
     public static Picture SpravkaTextBackground;
     public static Picture allea;
     public static Picture exit;
+    public static NullBasedIntArray xst;
+    public static NullBasedIntArray yst;
+    public static NullBasedIntArray xys;
+    public static NullBasedIntArray xst0;
+    public static NullBasedIntArray yst0;
+    public static NullBasedIntArray xcr;
+    public static NullBasedIntArray ycr;
+    public static NullBasedIntArray xl;
+    public static NullBasedIntArray yl;
+    public static NullBasedPictureArray linee;
+    public static NullBasedPictureArray corn;
+
+    public static void Main()
+    {
+      EnsureRuntimeInitialized();
+      CreateObjects();
+      LoadResources();
+    }
 
     public static void mouseDown(int x001, int y001, int mousebutton1)
     {
