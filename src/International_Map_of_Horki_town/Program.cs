@@ -508,9 +508,9 @@ namespace International_Map_of_Horki_town
       
       // The file paths are relative, so the database folder must sit in the process working
       // directory.
-      Soundlayer1.SoundLocation = "database\\wav-music\\snd1.wAv";
-      Soundlayer2.SoundLocation = "database\\wav-music\\snd2.wAv";
-      layerMenu.SoundLocation = "database\\wav-music\\sndMenu.wav";
+      Soundlayer1.SoundLocation = "database/wav-music/snd1.wAv";
+      Soundlayer2.SoundLocation = "database/wav-music/snd2.wAv";
+      layerMenu.SoundLocation = "database/wav-music/sndMenu.wav";
       
       start0 = new Picture("database\\start0.jpg");
       start1 = new Picture("database\\start1.jpg");
