@@ -784,6 +784,9 @@ namespace International_Map_of_Horki_town
         }
         if (mapsize > 3)
         {
+          // The handlers change minist on the window's thread, so the caption is drawn from the one
+          // value read here.
+          byte minist = International_Map_of_Horki_town.minist;
           int tmp1 = minist;
           switch(tmp1)
           {
