@@ -16,11 +16,11 @@ namespace PABCSystem
     }
 
     /// <summary>
-    /// The nearest whole number; halves go away from zero, as in Pascal.
+    /// The nearest whole number; a half goes to the even one, as Pascal's Round does.
     /// </summary>
     public static int Round(double x)
     {
-      return (int)Math.Round(x, MidpointRounding.AwayFromZero);
+      return (int)Math.Round(x);
     }
   }
 }
