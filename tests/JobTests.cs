@@ -73,6 +73,7 @@ namespace International_Map_of_Horki_town.Tests
     public void Drag_MovesTheMapWithTheMouse()
     {
       OpenMap();
+      Map.mouseMove(300, 300, 0);
       Map.mouseDown(300, 300, 1);
       Map.mouseMove(350, 320, 1);
       WaitFor(() => Map.MapOffsetX == 50 && Map.MapOffsetY == 20, "the map to follow the mouse");
@@ -130,6 +131,7 @@ namespace International_Map_of_Horki_town.Tests
       Click(420, 570);
       WaitFor(() => !Map.post && Map.Info == 0, "the post to close");
 
+      Map.mouseMove(400, 300, 0);
       Map.mouseDown(400, 300, 1);
       Map.mouseMove(400, 600, 1);
       WaitFor(() => Map.MapOffsetY == 300, "the drag that brings marker 1 into view");
