@@ -57,8 +57,8 @@ namespace GraphABC
 
   public static class GraphABC
   {
-    // The program's thread draws into the buffer while the window's thread paints it: both go
-    // through Draw, which holds this lock.
+    // The program's thread draws into the buffer (Draw) while the window's thread paints it
+    // (PaintOn): both hold this lock.
     static readonly object sync = new object();
     static Bitmap buffer = new Bitmap(640, 480);
     static Graphics graphics = NewGraphics();
