@@ -104,8 +104,7 @@ namespace International_Map_of_Horki_town.Tests
       Assert.True(Map.post);
       Assert.Equal(5, Map.Info);
       WaitFor(() => Map.InfoPanelX == 50 && Map.PostPanelX == 450, "the post to slide in");
-      Click(420, 570);
-      WaitFor(() => !Map.post && Map.Info == 0, "the post to close");
+      ClosePost();
     }
 
     [Fact]
@@ -119,8 +118,7 @@ namespace International_Map_of_Horki_town.Tests
       Click(300, 450);
       Assert.Equal(29, Map.Info);
       WaitFor(() => Map.InfoPanelX == 50, "the post of the second choice");
-      Click(420, 570);
-      WaitFor(() => !Map.post && Map.Info == 0, "the post to close");
+      ClosePost();
 
       Click(95, 530);
       Assert.Equal(10, Map.Info);
@@ -128,8 +126,7 @@ namespace International_Map_of_Horki_town.Tests
       Click(350, 550);
       Assert.Equal(33, Map.Info);
       WaitFor(() => Map.post && Map.InfoPanelX == 50, "the post of the third choice");
-      Click(420, 570);
-      WaitFor(() => !Map.post && Map.Info == 0, "the post to close");
+      ClosePost();
 
       Map.mouseMove(400, 300, 0);
       Map.mouseDown(400, 300, 1);
@@ -142,8 +139,7 @@ namespace International_Map_of_Horki_town.Tests
       Click(350, 350);
       Assert.Equal(21, Map.Info);
       WaitFor(() => Map.InfoPanelX == 50, "the post of the first choice");
-      Click(420, 570);
-      WaitFor(() => !Map.post && Map.Info == 0, "the post to close");
+      ClosePost();
     }
 
     [Fact]
@@ -162,8 +158,7 @@ namespace International_Map_of_Horki_town.Tests
     public void SearchList_HighlightsAndJumpsToTheMonument()
     {
       OpenMap();
-      Click(760, 700);
-      WaitFor(() => Map.SearchPanelY == 80, "the list to slide down");
+      OpenSearchList();
       Map.mouseMove(250, 240, 0);
       Assert.Equal(3, Map.light);
       Click(250, 240);
@@ -173,8 +168,7 @@ namespace International_Map_of_Horki_town.Tests
       Assert.Equal(-817, Map.MapOffsetX);
       Assert.Equal(-1213, Map.MapOffsetY);
 
-      Click(760, 700);
-      WaitFor(() => Map.SearchPanelY == 80, "the list to slide down");
+      OpenSearchList();
       Click(400, 745);
       WaitFor(() => !Map.search, "the grey bar to close the list");
       Assert.Equal(-817, Map.MapOffsetX);

@@ -80,6 +80,21 @@ namespace International_Map_of_Horki_town.Tests
       WaitFor(() => Map.mapsize == 2 && !Map.check, "the map at level 2");
     }
 
+    protected static void OpenSearchList()
+    {
+      Click(760, 700);
+      WaitFor(() => Map.SearchPanelY == 80, "the list to slide down");
+    }
+
+    /// <summary>
+    /// Clicks the bottom-right corner of a post that has slid in to x 50.
+    /// </summary>
+    protected static void ClosePost()
+    {
+      Click(420, 570);
+      WaitFor(() => !Map.post && Map.Info == 0, "the post to close");
+    }
+
     protected static void ZoomTo(byte level)
     {
       while (Map.mapsize < level)

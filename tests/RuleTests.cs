@@ -71,8 +71,7 @@ namespace International_Map_of_Horki_town.Tests
     public void OpenPanels_BlockTheBackAndReferenceButtons()
     {
       OpenMap();
-      Click(760, 700);
-      WaitFor(() => Map.SearchPanelY == 80, "the list to slide down");
+      OpenSearchList();
       Click(40, 760);
       Click(40, 40);
       Assert.False(Map.closeMAP || Map.sprav);
