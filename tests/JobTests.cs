@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using Xunit;
 using Map = International_Map_of_Horki_town.International_Map_of_Horki_town;
@@ -139,6 +140,14 @@ namespace International_Map_of_Horki_town.Tests
       Click(350, 350);
       Assert.Equal(21, Map.Info);
       WaitFor(() => Map.InfoPanelX == 50, "the post of the first choice");
+      ClosePost();
+
+      Click(375, 140);
+      WaitFor(() => Map.PostPanelX == 250, "the two choices");
+      Click(300, 450);
+      Assert.Equal(22, Map.Info);
+      Color text22 = ColourOf("database/txts/txt22.png");
+      WaitFor(() => Map.InfoPanelX == 50 && ShownAt(100, 300) == text22, "the post of the second choice, with its own text");
       ClosePost();
     }
 

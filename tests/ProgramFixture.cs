@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.Threading;
 using Xunit;
 using Map = International_Map_of_Horki_town.International_Map_of_Horki_town;
@@ -93,6 +94,23 @@ namespace International_Map_of_Horki_town.Tests
     {
       Click(420, 570);
       WaitFor(() => !Map.post && Map.Info == 0, "the post to close");
+    }
+
+    /// <summary>
+    /// The colour of the point (x, y) of what the window shows.
+    /// </summary>
+    protected static Color ShownAt(int x, int y)
+    {
+      using (var shot = new Bitmap(800, 800))
+      {
+        using (var g = Graphics.FromImage(shot)) GraphABC.GraphABC.PaintOn(g);
+        return shot.GetPixel(x, y);
+      }
+    }
+
+    protected static Color ColourOf(string placeholder)
+    {
+      using (var image = new Bitmap(placeholder)) return image.GetPixel(0, 0);
     }
 
     protected static void ZoomTo(byte level)

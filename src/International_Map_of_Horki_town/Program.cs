@@ -560,7 +560,7 @@ namespace International_Map_of_Horki_town
       SpravkaTextBackground = new Picture("database\\txts\\txts.jpg");
       ShirmTitle = new Picture("database\\txts\\txt0.png");
       PostText21 = new Picture("database\\txts\\txt21.png");
-      PostText22 = new Picture("database\\txts\\txt21.png");
+      PostText22 = new Picture("database\\txts\\txt22.png");
       PostText3 = new Picture("database\\txts\\txt3.png");
       PostText4 = new Picture("database\\txts\\txt4.png");
       PostText5 = new Picture("database\\txts\\txt5.png");
