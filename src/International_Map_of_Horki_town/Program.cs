@@ -119,36 +119,36 @@ namespace International_Map_of_Horki_town
       LoadResources();
     }
 
-    public static void mouseDown(int x001, int y001, int mousebutton1)
+    public static void mouseDown(int x, int y, int mousebutton)
     {
       // Only the left button starts a drag, but the drag start point is taken for every button.
       // mouseUp clears move only for the left button.
-      if (mousebutton1 == 1) move = true;
-      DragStartX = x001;
-      DragStartY = y001;
+      if (mousebutton == 1) move = true;
+      DragStartX = x;
+      DragStartY = y;
       // The zoom-in button is the box 60 to 20 pixels from the bottom-right corner, matching the
       // rounded rectangle drawn in the main loop. The bounds keep mapsize from 2 to 6: the button
       // works only below 6, and never on the title screen (level 1).
-      if ((x001 >= graphabc.WindowWidth() - 60) && (y001 >= graphabc.WindowHeight() - 60) && (x001 <= graphabc.WindowWidth() - 20) && (y001 <= graphabc.WindowHeight() - 20) && (mousebutton1 == 1) && (mapsize < 6) && (mapsize > 1)) {
+      if ((x >= graphabc.WindowWidth() - 60) && (y >= graphabc.WindowHeight() - 60) && (x <= graphabc.WindowWidth() - 20) && (y <= graphabc.WindowHeight() - 20) && (mousebutton == 1) && (mapsize < 6) && (mapsize > 1)) {
         mapsize++;
         check = true;
       }
       // The zoom-out button sits 60 pixels left of zoom-in. It works only above level 2, so
       // zooming can never drop back to the title screen. Only the back button does that, through
       // closeMAP.
-      if ((x001 >= graphabc.WindowWidth() - 120) && (y001 >= graphabc.WindowHeight() - 60) && (x001 <= graphabc.WindowWidth() - 80) && (y001 <= graphabc.WindowHeight() - 20) && (mousebutton1 == 1) && (mapsize <= 6) && (mapsize > 2)) {
+      if ((x >= graphabc.WindowWidth() - 120) && (y >= graphabc.WindowHeight() - 60) && (x <= graphabc.WindowWidth() - 80) && (y <= graphabc.WindowHeight() - 20) && (mousebutton == 1) && (mapsize <= 6) && (mapsize > 2)) {
         mapsize--;
         check = true;
       }
-      if ((x001 >= 327) && (y001 >= graphabc.WindowHeight() - 51) && (x001 <= graphabc.WindowWidth() - 327) && (y001 <= graphabc.WindowHeight() - 9) && (mousebutton1 == 1) && (mapsize == 1)) {
+      if ((x >= 327) && (y >= graphabc.WindowHeight() - 51) && (x <= graphabc.WindowWidth() - 327) && (y <= graphabc.WindowHeight() - 9) && (mousebutton == 1) && (mapsize == 1)) {
         shirm = true;
         ShirmPanelX = 150;
         ShirmPanelY = 800;
       }
       // The panel can be closed only when its bar is above y 500, that is, after it has slid up at
       // least partway from 800. This keeps the click that opened it from also closing it.
-      if ((x001 >= 327) && (y001 >= ShirmPanelY - 51) && (x001 <= graphabc.WindowWidth() - 327) && (y001 <= ShirmPanelY - 9) && (y001 <= 500) && (mousebutton1 == 1) && (mapsize == 1) && shirm) shirmUP = true;
-      if ((x001 >= graphabc.WindowWidth() - 65) && (y001 >= graphabc.WindowHeight() - 55) && (x001 <= graphabc.WindowWidth() - 20) && (y001 <= graphabc.WindowHeight() - 10) && (mousebutton1 == 1) && (mapsize == 1)) {
+      if ((x >= 327) && (y >= ShirmPanelY - 51) && (x <= graphabc.WindowWidth() - 327) && (y <= ShirmPanelY - 9) && (y <= 500) && (mousebutton == 1) && (mapsize == 1) && shirm) shirmUP = true;
+      if ((x >= graphabc.WindowWidth() - 65) && (y >= graphabc.WindowHeight() - 55) && (x <= graphabc.WindowWidth() - 20) && (y <= graphabc.WindowHeight() - 10) && (mousebutton == 1) && (mapsize == 1)) {
         int tmp = 5;
         for (var index = 1; index <= tmp; index++)
         {
@@ -162,7 +162,7 @@ namespace International_Map_of_Horki_town
       }
       // The back button works only when no info panel, search list or reference page is active.
       // Otherwise its corner zoom-out would run behind an open overlay.
-      if ((x001 >= 20) && (y001 >= graphabc.WindowHeight() - 60) && (x001 <= 60) && (y001 <= graphabc.WindowHeight() - 20) && (mousebutton1 == 1) && (mapsize > 1) && (!repost) && (!post) && (!search) && (!sprav)) {
+      if ((x >= 20) && (y >= graphabc.WindowHeight() - 60) && (x <= 60) && (y <= graphabc.WindowHeight() - 20) && (mousebutton == 1) && (mapsize > 1) && (!repost) && (!post) && (!search) && (!sprav)) {
         closeMAP = true;
         // The four corner pieces start 400 pixels outside each window corner. They move 20 pixels
         // per frame and meet after 20 frames, when piece 0 reaches (0,0). The closeMAP loop tests
@@ -178,7 +178,7 @@ namespace International_Map_of_Horki_town
       }
       // Opening the reference page resets its scroll to y 200. The close circle starts at y 900,
       // below the window, and the sprav loop raises it to 700.
-      if ((x001 >= 20) && (y001 >= 20) && (x001 <= 60) && (y001 <= 60) && (mousebutton1 == 1) && (mapsize > 1) && (!search) && (!repost) && (!post)) {
+      if ((x >= 20) && (y >= 20) && (x <= 60) && (y <= 60) && (mousebutton == 1) && (mapsize > 1) && (!search) && (!repost) && (!post)) {
         sprav = true;
         ThirdPanelX = 200;
         ThirdPanelY = 200;
@@ -187,13 +187,13 @@ namespace International_Map_of_Horki_town
       }
       // The hit box of ±20 matches the radius-20 close circle drawn at PostPanelX/Y in the sprav
       // loop. Setting check redraws the current level after the loop ends.
-      if ((x001 >= PostPanelX - 20) && (y001 >= PostPanelY - 20) && (x001 <= PostPanelX + 20) && (y001 <= PostPanelY + 20) && (mousebutton1 == 1) && (mapsize > 1) && sprav) {
+      if ((x >= PostPanelX - 20) && (y >= PostPanelY - 20) && (x <= PostPanelX + 20) && (y <= PostPanelY + 20) && (mousebutton == 1) && (mapsize > 1) && sprav) {
         sprav = false;
         check = true;
       }
       // This box matches the circle of radius 20 centred at (InfoPanelX - 30, InfoPanelY + 50),
       // which the sub-panel loops draw as a close button.
-      if ((x001 >= InfoPanelX - 50) && (y001 >= InfoPanelY + 30) && (x001 <= InfoPanelX - 10) && (y001 <= InfoPanelY + 70) && (mousebutton1 == 1) && (mapsize > 1) && repost) {
+      if ((x >= InfoPanelX - 50) && (y >= InfoPanelY + 30) && (x <= InfoPanelX - 10) && (y <= InfoPanelY + 70) && (mousebutton == 1) && (mapsize > 1) && repost) {
         REpostUp = true;
       }
       
@@ -201,7 +201,7 @@ namespace International_Map_of_Horki_town
       // marker, repost is still false here, so the same click cannot also pick a sub-panel.
       // Picking one swaps repost for post and moves the info and picture panels off-screen, so
       // they slide in again.
-      if ((x001 >= InfoPanelX) && (y001 >= InfoPanelY) && (x001 <= InfoPanelX + 250) && (y001 <= InfoPanelY + 100) && (mousebutton1 == 1) && (mapsize > 1) && repost && (Info == 1)) {
+      if ((x >= InfoPanelX) && (y >= InfoPanelY) && (x <= InfoPanelX + 250) && (y <= InfoPanelY + 100) && (mousebutton == 1) && (mapsize > 1) && repost && (Info == 1)) {
         post = true;
         repost = false;
         Info = 21;
@@ -212,7 +212,7 @@ namespace International_Map_of_Horki_town
       }
       // Info values 21/22, 28/29 and 31 to 33 are sub-entries of markers 1, 8 and 10. The post
       // loop draws their own text and picture.
-      if ((x001 >= PostPanelX) && (y001 >= PostPanelY) && (x001 <= PostPanelX + 250) && (y001 <= PostPanelY + 100) && (mousebutton1 == 1) && (mapsize > 1) && repost && (Info == 1)) {
+      if ((x >= PostPanelX) && (y >= PostPanelY) && (x <= PostPanelX + 250) && (y <= PostPanelY + 100) && (mousebutton == 1) && (mapsize > 1) && repost && (Info == 1)) {
         post = true;
         repost = false;
         Info = 22;
@@ -221,7 +221,7 @@ namespace International_Map_of_Horki_town
         PostPanelX = 1000;
         PostPanelY = 150;
       }
-      if ((x001 >= InfoPanelX) && (y001 >= InfoPanelY) && (x001 <= InfoPanelX + 250) && (y001 <= InfoPanelY + 100) && (mousebutton1 == 1) && (mapsize > 1) && repost && (Info == 8)) {
+      if ((x >= InfoPanelX) && (y >= InfoPanelY) && (x <= InfoPanelX + 250) && (y <= InfoPanelY + 100) && (mousebutton == 1) && (mapsize > 1) && repost && (Info == 8)) {
         post = true;
         repost = false;
         Info = 28;
@@ -230,7 +230,7 @@ namespace International_Map_of_Horki_town
         PostPanelX = 1000;
         PostPanelY = 150;
       }
-      if ((x001 >= PostPanelX) && (y001 >= PostPanelY) && (x001 <= PostPanelX + 250) && (y001 <= PostPanelY + 100) && (mousebutton1 == 1) && (mapsize > 1) && repost && (Info == 8)) {
+      if ((x >= PostPanelX) && (y >= PostPanelY) && (x <= PostPanelX + 250) && (y <= PostPanelY + 100) && (mousebutton == 1) && (mapsize > 1) && repost && (Info == 8)) {
         post = true;
         repost = false;
         Info = 29;
@@ -239,7 +239,7 @@ namespace International_Map_of_Horki_town
         PostPanelX = 1000;
         PostPanelY = 150;
       }
-      if ((x001 >= InfoPanelX) && (y001 >= InfoPanelY) && (x001 <= InfoPanelX + 250) && (y001 <= InfoPanelY + 100) && (mousebutton1 == 1) && (mapsize > 1) && repost && (Info == 10)) {
+      if ((x >= InfoPanelX) && (y >= InfoPanelY) && (x <= InfoPanelX + 250) && (y <= InfoPanelY + 100) && (mousebutton == 1) && (mapsize > 1) && repost && (Info == 10)) {
         post = true;
         repost = false;
         Info = 31;
@@ -248,7 +248,7 @@ namespace International_Map_of_Horki_town
         PostPanelX = 1000;
         PostPanelY = 150;
       }
-      if ((x001 >= PostPanelX) && (y001 >= PostPanelY) && (x001 <= PostPanelX + 250) && (y001 <= PostPanelY + 100) && (mousebutton1 == 1) && (mapsize > 1) && repost && (Info == 10)) {
+      if ((x >= PostPanelX) && (y >= PostPanelY) && (x <= PostPanelX + 250) && (y <= PostPanelY + 100) && (mousebutton == 1) && (mapsize > 1) && repost && (Info == 10)) {
         post = true;
         repost = false;
         Info = 32;
@@ -259,7 +259,7 @@ namespace International_Map_of_Horki_town
       }
       // Only marker 10 has a third sub-panel. ThirdPanelX/Y is shared with the reference page,
       // which sets its own values when it opens.
-      if ((x001 >= ThirdPanelX) && (y001 >= ThirdPanelY) && (x001 <= ThirdPanelX + 250) && (y001 <= ThirdPanelY + 100) && (mousebutton1 == 1) && (mapsize > 1) && repost && (Info == 10)) {
+      if ((x >= ThirdPanelX) && (y >= ThirdPanelY) && (x <= ThirdPanelX + 250) && (y <= ThirdPanelY + 100) && (mousebutton == 1) && (mapsize > 1) && repost && (Info == 10)) {
         post = true;
         repost = false;
         Info = 33;
@@ -270,14 +270,14 @@ namespace International_Map_of_Horki_town
       }
       // The search button sits above zoom-in. It opens the list centred horizontally and starts it
       // 600 pixels above the window so it slides down.
-      if ((x001 >= graphabc.WindowWidth() - 60) && (y001 >= graphabc.WindowHeight() - 120) && (x001 <= graphabc.WindowWidth() - 20) && (y001 <= graphabc.WindowHeight() - 80) && (mousebutton1 == 1) && (!repost) && (!post) && (mapsize > 1)) {
+      if ((x >= graphabc.WindowWidth() - 60) && (y >= graphabc.WindowHeight() - 120) && (x <= graphabc.WindowWidth() - 20) && (y <= graphabc.WindowHeight() - 80) && (mousebutton == 1) && (!repost) && (!post) && (mapsize > 1)) {
         search = true;
         SearchPanelX = graphabc.WindowWidth() / 2 - 200;
         SearchPanelY = -600;
       }
       // The box matches the filled rounded bar drawn at the bottom of the search panel, which
       // closes the list.
-      if ((x001 >= SearchPanelX + 145) && (y001 >= SearchPanelY + 650) && (x001 <= SearchPanelX + 255) && (y001 <= SearchPanelY + 680) && (mousebutton1 == 1) && search) {
+      if ((x >= SearchPanelX + 145) && (y >= SearchPanelY + 650) && (x <= SearchPanelX + 255) && (y <= SearchPanelY + 680) && (mousebutton == 1) && search) {
         searchUp = true;
       }
       int tmp1 = 14;
@@ -285,7 +285,7 @@ namespace International_Map_of_Horki_town
       {
         // A marker is clickable only from level 4 up, and only when no panel is open (Info == 0).
         // The box runs from the marker's top-left corner to MarkerSize pixels right and down.
-        if ((x001 >= MapOffsetX + xst.NullBasedArray[index - 1]) && (y001 >= MapOffsetY + yst.NullBasedArray[index - 1]) && (x001 <= MapOffsetX + xst.NullBasedArray[index - 1] + MarkerSize) && (y001 <= MapOffsetY + yst.NullBasedArray[index - 1] + MarkerSize) && (mapsize > 3) && (mousebutton1 == 1) && (!repost) && (!search) && (Info == 0) && (!sprav))
+        if ((x >= MapOffsetX + xst.NullBasedArray[index - 1]) && (y >= MapOffsetY + yst.NullBasedArray[index - 1]) && (x <= MapOffsetX + xst.NullBasedArray[index - 1] + MarkerSize) && (y <= MapOffsetY + yst.NullBasedArray[index - 1] + MarkerSize) && (mapsize > 3) && (mousebutton == 1) && (!repost) && (!search) && (Info == 0) && (!sprav))
         {
           PABCSystem.PABCSystem.Sleep(10);
           post = true;
@@ -323,14 +323,14 @@ namespace International_Map_of_Horki_town
       // While the panel is still at InfoPanelX -400 this box is at x -45 to 0, outside the window.
       // So the opening click cannot close the panel; it becomes reachable once the panel has slid
       // in.
-      if ((x001 >= InfoPanelX + 355) && (y001 >= InfoPanelY + 405) && (x001 <= InfoPanelX + 400) && (y001 <= InfoPanelY + 450) && (mousebutton1 == 1) && (Info != 0)) InfoUP = true;
+      if ((x >= InfoPanelX + 355) && (y >= InfoPanelY + 405) && (x <= InfoPanelX + 400) && (y <= InfoPanelY + 450) && (mousebutton == 1) && (Info != 0)) InfoUP = true;
       
       if (search)
       {
         // Each list row jumps straight to level 6 with a fixed map offset. Setting check
         // recomputes marker positions for level 6 while keeping this offset. searchUp closes the
         // list at the same time.
-        if ((x001 >= SearchPanelX + 20) && (y001 >= SearchPanelY + 68) && (x001 <= SearchPanelX + 333) && (y001 <= SearchPanelY + 108) && (mousebutton1 == 1))
+        if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 68) && (x <= SearchPanelX + 333) && (y <= SearchPanelY + 108) && (mousebutton == 1))
         {
           searchUp = true;
           check = true;
@@ -338,7 +338,7 @@ namespace International_Map_of_Horki_town
           MapOffsetX = 36;
           MapOffsetY = 925;
         }
-        if ((x001 >= SearchPanelX + 20) && (y001 >= SearchPanelY + 108) && (x001 <= SearchPanelX + 358) && (y001 <= SearchPanelY + 148) && (mousebutton1 == 1))
+        if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 108) && (x <= SearchPanelX + 358) && (y <= SearchPanelY + 148) && (mousebutton == 1))
         {
           searchUp = true;
           check = true;
@@ -347,7 +347,7 @@ namespace International_Map_of_Horki_town
           MapOffsetY = 925;
         }
         
-        if ((x001 >= SearchPanelX + 20) && (y001 >= SearchPanelY + 148) && (x001 <= SearchPanelX + 290) && (y001 <= SearchPanelY + 170) && (mousebutton1 == 1))
+        if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 148) && (x <= SearchPanelX + 290) && (y <= SearchPanelY + 170) && (mousebutton == 1))
         {
           searchUp = true;
           check = true;
@@ -356,7 +356,7 @@ namespace International_Map_of_Horki_town
           MapOffsetY = -1213;
         }
         
-        if ((x001 >= SearchPanelX + 20) && (y001 >= SearchPanelY + 188) && (x001 <= SearchPanelX + 211) && (y001 <= SearchPanelY + 210) && (mousebutton1 == 1))
+        if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 188) && (x <= SearchPanelX + 211) && (y <= SearchPanelY + 210) && (mousebutton == 1))
         {
           searchUp = true;
           check = true;
@@ -364,7 +364,7 @@ namespace International_Map_of_Horki_town
           MapOffsetX = -651;
           MapOffsetY = 1819;
         }
-        if ((x001 >= SearchPanelX + 20) && (y001 >= SearchPanelY + 228) && (x001 <= SearchPanelX + 290) && (y001 <= SearchPanelY + 250) && (mousebutton1 == 1))
+        if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 228) && (x <= SearchPanelX + 290) && (y <= SearchPanelY + 250) && (mousebutton == 1))
         {
           searchUp = true;
           check = true;
@@ -372,7 +372,7 @@ namespace International_Map_of_Horki_town
           MapOffsetX = 23;
           MapOffsetY = -87;
         }
-        if ((x001 >= SearchPanelX + 20) && (y001 >= SearchPanelY + 268) && (x001 <= SearchPanelX + 217) && (y001 <= SearchPanelY + 290) && (mousebutton1 == 1))
+        if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 268) && (x <= SearchPanelX + 217) && (y <= SearchPanelY + 290) && (mousebutton == 1))
         {
           searchUp = true;
           check = true;
@@ -380,7 +380,7 @@ namespace International_Map_of_Horki_town
           MapOffsetX = -691;
           MapOffsetY = -920;
         }
-        if ((x001 >= SearchPanelX + 20) && (y001 >= SearchPanelY + 308) && (x001 <= SearchPanelX + 365) && (y001 <= SearchPanelY + 348) && (mousebutton1 == 1))
+        if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 308) && (x <= SearchPanelX + 365) && (y <= SearchPanelY + 348) && (mousebutton == 1))
         {
           searchUp = true;
           check = true;
@@ -388,7 +388,7 @@ namespace International_Map_of_Horki_town
           MapOffsetX = -387;
           MapOffsetY = 314;
         }
-        if ((x001 >= SearchPanelX + 20) && (y001 >= SearchPanelY + 348) && (x001 <= SearchPanelX + 195) && (y001 <= SearchPanelY + 370) && (mousebutton1 == 1))
+        if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 348) && (x <= SearchPanelX + 195) && (y <= SearchPanelY + 370) && (mousebutton == 1))
         {
           searchUp = true;
           check = true;
@@ -396,7 +396,7 @@ namespace International_Map_of_Horki_town
           MapOffsetX = -112;
           MapOffsetY = 14;
         }
-        if ((x001 >= SearchPanelX + 20) && (y001 >= SearchPanelY + 388) && (x001 <= SearchPanelX + 131) && (y001 <= SearchPanelY + 410) && (mousebutton1 == 1))
+        if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 388) && (x <= SearchPanelX + 131) && (y <= SearchPanelY + 410) && (mousebutton == 1))
         {
           searchUp = true;
           check = true;
@@ -404,7 +404,7 @@ namespace International_Map_of_Horki_town
           MapOffsetX = 484;
           MapOffsetY = -232;
         }
-        if ((x001 >= SearchPanelX + 20) && (y001 >= SearchPanelY + 428) && (x001 <= SearchPanelX + 165) && (y001 <= SearchPanelY + 450) && (mousebutton1 == 1))
+        if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 428) && (x <= SearchPanelX + 165) && (y <= SearchPanelY + 450) && (mousebutton == 1))
         {
           searchUp = true;
           check = true;
@@ -412,7 +412,7 @@ namespace International_Map_of_Horki_town
           MapOffsetX = 484;
           MapOffsetY = -232;
         }
-        if ((x001 >= SearchPanelX + 20) && (y001 >= SearchPanelY + 468) && (x001 <= SearchPanelX + 211) && (y001 <= SearchPanelY + 490) && (mousebutton1 == 1))
+        if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 468) && (x <= SearchPanelX + 211) && (y <= SearchPanelY + 490) && (mousebutton == 1))
         {
           searchUp = true;
           check = true;
@@ -420,7 +420,7 @@ namespace International_Map_of_Horki_town
           MapOffsetX = 281;
           MapOffsetY = -60;
         }
-        if ((x001 >= SearchPanelX + 20) && (y001 >= SearchPanelY + 508) && (x001 <= SearchPanelX + 405) && (y001 <= SearchPanelY + 530) && (mousebutton1 == 1))
+        if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 508) && (x <= SearchPanelX + 405) && (y <= SearchPanelY + 530) && (mousebutton == 1))
         {
           searchUp = true;
           check = true;
@@ -428,7 +428,7 @@ namespace International_Map_of_Horki_town
           MapOffsetX = -730;
           MapOffsetY = -1356;
         }
-        if ((x001 >= SearchPanelX + 20) && (y001 >= SearchPanelY + 548) && (x001 <= SearchPanelX + 385) && (y001 <= SearchPanelY + 588) && (mousebutton1 == 1))
+        if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 548) && (x <= SearchPanelX + 385) && (y <= SearchPanelY + 588) && (mousebutton == 1))
         {
           searchUp = true;
           check = true;
@@ -439,38 +439,38 @@ namespace International_Map_of_Horki_town
       }
     }
     
-    public static void mouseUp(int x002, int y002, int mousebutton2)
+    public static void mouseUp(int x, int y, int mousebutton)
     {
-      if (mousebutton2 == 1) move = false;
+      if (mousebutton == 1) move = false;
     }
     
-    public static void mouseMove(int x003, int y003, int mousebutton3)
+    public static void mouseMove(int x, int y, int mousebutton)
     {
-      MouseX = x003;
-      MouseY = y003;
+      MouseX = x;
+      MouseY = y;
       if (search) {
       // The hover rows use the same vertical bands as the click rows in mouseDown. light is the
       // 1-based row, and 0 means no row, which the search loop uses to enlarge the star and
       // recolour the text.
-      if ((x003 >= SearchPanelX + 20) && (y003 >= SearchPanelY + 68) && (x003 <= SearchPanelX + 333) && (y003 <= SearchPanelY + 108)) {
+      if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 68) && (x <= SearchPanelX + 333) && (y <= SearchPanelY + 108)) {
         light = 1; 
-      } else if ((x003 >= SearchPanelX + 20) && (y003 >= SearchPanelY + 108) && (x003 <= SearchPanelX + 358) && (y003 <= SearchPanelY + 148)) light = 2;
-      else if ((x003 >= SearchPanelX + 20) && (y003 >= SearchPanelY + 148) && (x003 <= SearchPanelX + 290) && (y003 <= SearchPanelY + 170)) light = 3;
-      else if ((x003 >= SearchPanelX + 20) && (y003 >= SearchPanelY + 188) && (x003 <= SearchPanelX + 211) && (y003 <= SearchPanelY + 210)) light = 4;
-      else if ((x003 >= SearchPanelX + 20) && (y003 >= SearchPanelY + 228) && (x003 <= SearchPanelX + 290) && (y003 <= SearchPanelY + 250)) light = 5;
-      else if ((x003 >= SearchPanelX + 20) && (y003 >= SearchPanelY + 268) && (x003 <= SearchPanelX + 217) && (y003 <= SearchPanelY + 290)) light = 6;
-      else if ((x003 >= SearchPanelX + 20) && (y003 >= SearchPanelY + 308) && (x003 <= SearchPanelX + 365) && (y003 <= SearchPanelY + 348)) light = 7;
-      else if ((x003 >= SearchPanelX + 20) && (y003 >= SearchPanelY + 348) && (x003 <= SearchPanelX + 195) && (y003 <= SearchPanelY + 370)) light = 8;
-      else if ((x003 >= SearchPanelX + 20) && (y003 >= SearchPanelY + 388) && (x003 <= SearchPanelX + 131) && (y003 <= SearchPanelY + 410)) light = 9;
-      else if ((x003 >= SearchPanelX + 20) && (y003 >= SearchPanelY + 428) && (x003 <= SearchPanelX + 165) && (y003 <= SearchPanelY + 450)) light = 10;
-      else if ((x003 >= SearchPanelX + 20) && (y003 >= SearchPanelY + 468) && (x003 <= SearchPanelX + 211) && (y003 <= SearchPanelY + 490)) light = 11;
-      else if ((x003 >= SearchPanelX + 20) && (y003 >= SearchPanelY + 508) && (x003 <= SearchPanelX + 190) && (y003 <= SearchPanelY + 530)) light = 12;
-      else if ((x003 >= SearchPanelX + 20) && (y003 >= SearchPanelY + 548) && (x003 <= SearchPanelX + 190) && (y003 <= SearchPanelY + 570)) light = 13;
+      } else if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 108) && (x <= SearchPanelX + 358) && (y <= SearchPanelY + 148)) light = 2;
+      else if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 148) && (x <= SearchPanelX + 290) && (y <= SearchPanelY + 170)) light = 3;
+      else if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 188) && (x <= SearchPanelX + 211) && (y <= SearchPanelY + 210)) light = 4;
+      else if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 228) && (x <= SearchPanelX + 290) && (y <= SearchPanelY + 250)) light = 5;
+      else if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 268) && (x <= SearchPanelX + 217) && (y <= SearchPanelY + 290)) light = 6;
+      else if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 308) && (x <= SearchPanelX + 365) && (y <= SearchPanelY + 348)) light = 7;
+      else if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 348) && (x <= SearchPanelX + 195) && (y <= SearchPanelY + 370)) light = 8;
+      else if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 388) && (x <= SearchPanelX + 131) && (y <= SearchPanelY + 410)) light = 9;
+      else if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 428) && (x <= SearchPanelX + 165) && (y <= SearchPanelY + 450)) light = 10;
+      else if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 468) && (x <= SearchPanelX + 211) && (y <= SearchPanelY + 490)) light = 11;
+      else if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 508) && (x <= SearchPanelX + 190) && (y <= SearchPanelY + 530)) light = 12;
+      else if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 548) && (x <= SearchPanelX + 190) && (y <= SearchPanelY + 570)) light = 13;
       else light = 0;
       }
       // open drives the enlarged search button on the title screen. It is recomputed on every
       // move, so leaving the box shrinks the button again.
-      if ((x003 >= graphabc.WindowWidth() - 65) && (y003 >= graphabc.WindowHeight() - 55) && (x003 <= graphabc.WindowWidth() - 20) && (y003 <= graphabc.WindowHeight() - 10) && (mapsize == 1)) open = true;
+      if ((x >= graphabc.WindowWidth() - 65) && (y >= graphabc.WindowHeight() - 55) && (x <= graphabc.WindowWidth() - 20) && (y <= graphabc.WindowHeight() - 10) && (mapsize == 1)) open = true;
       else open = false;
       int tmp = 14;
       for (var index = 1; index <= tmp; index++)
@@ -478,7 +478,7 @@ namespace International_Map_of_Horki_town
         // The first marker under the cursor wins, and the loop stops there. If no marker matches,
         // every iteration leaves minist at 0. Below level 4 minist is always 0, so no caption is
         // drawn.
-        if ((x003 >= MapOffsetX + xst.NullBasedArray[index - 1]) && (y003 >= MapOffsetY + yst.NullBasedArray[index - 1]) && (x003 <= MapOffsetX + xst.NullBasedArray[index - 1] + MarkerSize) && (y003 <= MapOffsetY + yst.NullBasedArray[index - 1] + MarkerSize) && (mapsize > 3))
+        if ((x >= MapOffsetX + xst.NullBasedArray[index - 1]) && (y >= MapOffsetY + yst.NullBasedArray[index - 1]) && (x <= MapOffsetX + xst.NullBasedArray[index - 1] + MarkerSize) && (y <= MapOffsetY + yst.NullBasedArray[index - 1] + MarkerSize) && (mapsize > 3))
         {
           minist = (byte)index;
           break;
