@@ -149,8 +149,7 @@ namespace International_Map_of_Horki_town
       // least partway from 800. This keeps the click that opened it from also closing it.
       if ((x >= 327) && (y >= ShirmPanelY - 51) && (x <= graphabc.WindowWidth() - 327) && (y <= ShirmPanelY - 9) && (y <= 500) && (mousebutton == 1) && (mapsize == 1) && shirm) shirmUP = true;
       if ((x >= graphabc.WindowWidth() - 65) && (y >= graphabc.WindowHeight() - 55) && (x <= graphabc.WindowWidth() - 20) && (y <= graphabc.WindowHeight() - 10) && (mousebutton == 1) && (mapsize == 1)) {
-        int tmp = 5;
-        for (var index = 1; index <= tmp; index++)
+        for (var index = 1; index <= 5; index++)
         {
           // The five strips start at x 800, 920, ..., 1280 and at y 0, 160, ..., 640. They slide
           // left 40 pixels per frame. All starts are multiples of 40, so each reaches exactly 0,
@@ -280,8 +279,7 @@ namespace International_Map_of_Horki_town
       if ((x >= SearchPanelX + 145) && (y >= SearchPanelY + 650) && (x <= SearchPanelX + 255) && (y <= SearchPanelY + 680) && (mousebutton == 1) && search) {
         searchUp = true;
       }
-      int tmp1 = 14;
-      for (var index = 1; index <= tmp1; index++)
+      for (var index = 1; index <= 14; index++)
       {
         // A marker is clickable only from level 4 up, and only when no panel is open (Info == 0).
         // The box runs from the marker's top-left corner to MarkerSize pixels right and down.
@@ -472,8 +470,7 @@ namespace International_Map_of_Horki_town
       // move, so leaving the box shrinks the button again.
       if ((x >= graphabc.WindowWidth() - 65) && (y >= graphabc.WindowHeight() - 55) && (x <= graphabc.WindowWidth() - 20) && (y <= graphabc.WindowHeight() - 10) && (mapsize == 1)) open = true;
       else open = false;
-      int tmp = 14;
-      for (var index = 1; index <= tmp; index++)
+      for (var index = 1; index <= 14; index++)
       {
         // The first marker under the cursor wins, and the loop stops there. If no marker matches,
         // every iteration leaves minist at 0. Below level 4 minist is always 0, so no caption is
@@ -637,16 +634,14 @@ namespace International_Map_of_Horki_town
         // offset before this runs.
         if (check)
         {
-          int tmp = mapsize;
-          switch(tmp)
+          switch(mapsize)
           {
             case 1: {
           mapWidth = 800;
           mapHeight = 800;
           MapOffsetX = 0;
           MapOffsetY = 0;
-  int tmp1 = 14;
-  for (LoopIndex = 1; LoopIndex <= tmp1; LoopIndex++)
+  for (LoopIndex = 1; LoopIndex <= 14; LoopIndex++)
   {
             // Only the x coordinates are parked at 2000, past the 800-pixel window, so the markers
             // are hidden on the title screen. y keeps its previous values. Any level that shows
@@ -660,8 +655,7 @@ namespace International_Map_of_Horki_town
             case 2: {
           mapWidth = 1200;
           mapHeight = 1600;
-  int tmp2 = 14;
-  for (LoopIndex = 1; LoopIndex <= tmp2; LoopIndex++)
+  for (LoopIndex = 1; LoopIndex <= 14; LoopIndex++)
   {
             // Level 2 uses the base positions unscaled. Entries set to 2000 in xst0 stay off-map
             // at every level: at level 6, 2000 * 40/12 - 925 is still far outside the window.
@@ -676,8 +670,7 @@ namespace International_Map_of_Horki_town
             case 3: {
           mapWidth = 1700;
           mapHeight = 2267;
-  int tmp3 = 14;
-  for (LoopIndex = 1; LoopIndex <= tmp3; LoopIndex++)
+  for (LoopIndex = 1; LoopIndex <= 14; LoopIndex++)
   {
             // Level 3 scales each base position by 17/12 and shifts it by -165. For example, xst0
             // 383 gives Round(542.58) = 543, and 543 - 165 = 378. Levels 4, 5 and 6 follow the
@@ -694,8 +687,7 @@ namespace International_Map_of_Horki_town
             case 4: {
           mapWidth = 2300;
           mapHeight = 3067;
-  int tmp4 = 14;
-  for (LoopIndex = 1; LoopIndex <= tmp4; LoopIndex++)
+  for (LoopIndex = 1; LoopIndex <= 14; LoopIndex++)
   {
             xst.NullBasedArray[LoopIndex - 1] = -365 + PABCSystem.PABCSystem.Round(xst0.NullBasedArray[LoopIndex - 1] * 23 / 12d);
             yst.NullBasedArray[LoopIndex - 1] = -365 + PABCSystem.PABCSystem.Round(yst0.NullBasedArray[LoopIndex - 1] * 23 / 12d);
@@ -708,8 +700,7 @@ namespace International_Map_of_Horki_town
             case 5: {
           mapWidth = 3000;
           mapHeight = 4000;
-  int tmp5 = 14;
-  for (LoopIndex = 1; LoopIndex <= tmp5; LoopIndex++)
+  for (LoopIndex = 1; LoopIndex <= 14; LoopIndex++)
   {
             xst.NullBasedArray[LoopIndex - 1] = -595 + PABCSystem.PABCSystem.Round(xst0.NullBasedArray[LoopIndex - 1] * 30 / 12d);
             yst.NullBasedArray[LoopIndex - 1] = -595 + PABCSystem.PABCSystem.Round(yst0.NullBasedArray[LoopIndex - 1] * 30 / 12d);
@@ -722,8 +713,7 @@ namespace International_Map_of_Horki_town
             case 6: {
           mapWidth = 4000;
           mapHeight = 5333;
-  int tmp6 = 14;
-  for (LoopIndex = 1; LoopIndex <= tmp6; LoopIndex++)
+  for (LoopIndex = 1; LoopIndex <= 14; LoopIndex++)
   {
             xst.NullBasedArray[LoopIndex - 1] = -925 + PABCSystem.PABCSystem.Round(xst0.NullBasedArray[LoopIndex - 1] * 40 / 12d);
             yst.NullBasedArray[LoopIndex - 1] = -925 + PABCSystem.PABCSystem.Round(yst0.NullBasedArray[LoopIndex - 1] * 40 / 12d);
@@ -772,8 +762,7 @@ namespace International_Map_of_Horki_town
             graphabc.Line(graphabc.WindowWidth() - 30,graphabc.WindowHeight() - 20,graphabc.WindowWidth() - 40,graphabc.WindowHeight() - 30);
           }
         }
-        int markerCount = 14;
-        for (var index = 1; index <= markerCount; index++)
+        for (var index = 1; index <= 14; index++)
         {
           // The else pairs with the inner test, so the hovered marker (minist) is skipped entirely
           // here. The caption switch below redraws it 6 pixels larger. Markers 1, 8 and 10 use the
@@ -787,8 +776,7 @@ namespace International_Map_of_Horki_town
           // The handlers change minist on the window's thread, so the caption is drawn from the one
           // value read here.
           byte minist = International_Map_of_Horki_town.minist;
-          int tmp1 = minist;
-          switch(tmp1)
+          switch(minist)
           {
             case 1:
             {
@@ -1001,8 +989,7 @@ graphabc.SetBrushColor(Color.White);
             InfoUP = false;
           }
           menu.Draw(InfoPanelX,InfoPanelY,400,450);
-          int tmp = Info;
-          switch(tmp)
+          switch(Info)
           {
             case 3: {
             PostText3.Draw(InfoPanelX + 15,InfoPanelY + 20);
@@ -1098,8 +1085,7 @@ graphabc.SetBrushColor(Color.White);
           // moves right until it passes 1000.
           if ((PostPanelX > 450) && !InfoUP) PostPanelX -= 25;
           if ((PostPanelX <= 1000) && animating && InfoUP) PostPanelX += 25;
-          int tmp1 = Info;
-          switch(tmp1)
+          switch(Info)
           {
             case 3: {
             PostPicture3.Draw(PostPanelX,PostPanelY);
@@ -1386,8 +1372,7 @@ graphabc.SetBrushColor(Color.White);
         while (openMAP)
         {
           start1.Draw(0,0,graphabc.WindowWidth(),graphabc.WindowHeight());
-          int tmp = 5;
-          for (LoopIndex = 1; LoopIndex <= tmp; LoopIndex++)
+          for (LoopIndex = 1; LoopIndex <= 5; LoopIndex++)
           {
             if (xl.NullBasedArray[LoopIndex - 1] > 0) xl.NullBasedArray[LoopIndex - 1] = xl.NullBasedArray[LoopIndex - 1] - 40;
             linee.NullBasedArray[LoopIndex - 1].Draw(xl.NullBasedArray[LoopIndex - 1],yl.NullBasedArray[LoopIndex - 1]);
@@ -1438,8 +1423,7 @@ graphabc.SetBrushColor(Color.White);
           ycr.NullBasedArray[2] = ycr.NullBasedArray[2] - 20;
           xcr.NullBasedArray[3] = xcr.NullBasedArray[3] + 20;
           ycr.NullBasedArray[3] = ycr.NullBasedArray[3] - 20;
-          int tmp = 4;
-          for (LoopIndex = 1; LoopIndex <= tmp; LoopIndex++)
+          for (LoopIndex = 1; LoopIndex <= 4; LoopIndex++)
           {
             corn.NullBasedArray[LoopIndex - 1].Draw(xcr.NullBasedArray[LoopIndex - 1],ycr.NullBasedArray[LoopIndex - 1]);
           }
@@ -1483,8 +1467,7 @@ graphabc.SetBrushColor(Color.White);
           graphabc.SetFontSize(12);
           graphabc.SetFontColor(Color.Black);
           graphabc.SetBrushColor(Color.Lime);
-          int tmp = 13;
-          for (LoopIndex = 1; LoopIndex <= tmp; LoopIndex++)
+          for (LoopIndex = 1; LoopIndex <= 13; LoopIndex++)
           {
             // The hovered row's star grows from 20 to 26 pixels and moves 3 pixels left, so it
             // stays centred. Rows 8 and 9 use the stars image.
@@ -1523,8 +1506,7 @@ graphabc.SetBrushColor(Color.White);
           // The hovered row is written a second time over itself in this colour. The row number
           // comes from light, which mouseMove sets.
           graphabc.SetFontColor(graphabc.RGB(225,225,44));
-          int tmp1 = light;
-          switch(tmp1)
+          switch(light)
           {
             case 1: {
             graphabc.TextOut(SearchPanelX + 25,SearchPanelY + 70,"Братская могила подпольщиков и жертв");
