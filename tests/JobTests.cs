@@ -18,7 +18,7 @@ namespace International_Map_of_Horki_town.Tests
       Assert.Equal(800, graphabc.Window().ClientSize.Width);
       Assert.Equal(800, graphabc.Window().ClientSize.Height);
       Assert.Equal(1, Map.mapsize);
-      Assert.True(File.Exists(Map.layerMenu.SoundLocation));
+      Assert.True(File.Exists(Map.SoundPlayerMenu.SoundLocation));
     }
 
     [Fact]

@@ -7,9 +7,9 @@ namespace International_Map_of_Horki_town
   [MarkerAttribute]
   public partial class International_Map_of_Horki_town
   {
-    public static System.Media.SoundPlayer Soundlayer1;
-    public static System.Media.SoundPlayer Soundlayer2;
-    public static System.Media.SoundPlayer layerMenu;
+    public static System.Media.SoundPlayer SoundPlayer1;
+    public static System.Media.SoundPlayer SoundPlayer2;
+    public static System.Media.SoundPlayer SoundPlayerMenu;
     public static int MenuLayerLimit;
     public static int MapOffsetX;
     public static int MapOffsetY;
@@ -505,9 +505,9 @@ namespace International_Map_of_Horki_town
       
       // The file paths are relative, so the database folder must sit in the process working
       // directory.
-      Soundlayer1.SoundLocation = "database/wav-music/snd1.wAv";
-      Soundlayer2.SoundLocation = "database/wav-music/snd2.wAv";
-      layerMenu.SoundLocation = "database/wav-music/sndMenu.wav";
+      SoundPlayer1.SoundLocation = "database/wav-music/snd1.wAv";
+      SoundPlayer2.SoundLocation = "database/wav-music/snd2.wAv";
+      SoundPlayerMenu.SoundLocation = "database/wav-music/sndMenu.wav";
       
       start0 = new Picture("database\\start0.jpg");
       start1 = new Picture("database\\start1.jpg");
@@ -625,7 +625,7 @@ namespace International_Map_of_Horki_town
       // With drawing locked, nothing appears until Redraw is called. That is why every nested
       // animation loop ends with its own Redraw.
       graphabc.LockDrawing();
-      layerMenu.PlayLooping();
+      SoundPlayerMenu.PlayLooping();
       while (GameRunning)
       {
         // The check flag is set by the input handlers and consumed here once, so marker positions,
@@ -1591,9 +1591,9 @@ graphabc.SetBrushColor(Color.White);
     }
     public static void CreateObjects()
     {
-      Soundlayer1 = new System.Media.SoundPlayer();
-      Soundlayer2 = new System.Media.SoundPlayer();
-      layerMenu = new System.Media.SoundPlayer();
+      SoundPlayer1 = new System.Media.SoundPlayer();
+      SoundPlayer2 = new System.Media.SoundPlayer();
+      SoundPlayerMenu = new System.Media.SoundPlayer();
       // Each array is created only if still null, so existing contents survive a repeated call.
       // The sound players are replaced every time.
       if (xst == null) xst = new NullBasedIntArray();
