@@ -274,7 +274,7 @@ namespace GraphABC_implementation______
     /// <summary>
     /// The unit's initialiser: opens the graphics window.
     /// </summary>
-    public static void cx()
+    public static void Initialize()
     {
       GraphABC.GraphABC.OpenWindow();
     }

@@ -6,7 +6,7 @@ namespace GraphABCHelper_implementation______
     /// <summary>
     /// The unit's initialiser: the unit holds nothing that this program uses.
     /// </summary>
-    public static void cw()
+    public static void Initialize()
     {
     }
   }

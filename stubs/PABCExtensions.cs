@@ -6,7 +6,7 @@ namespace PABCExtensions_implementation______
     /// <summary>
     /// The unit's initialiser: the unit holds nothing that this program uses.
     /// </summary>
-    public static void cv()
+    public static void Initialize()
     {
     }
   }

@@ -33,7 +33,7 @@ namespace PABCSystem_implementation______
     /// The unit's initialiser. The fields above are set where they are declared, and this program
     /// needs nothing else from the unit.
     /// </summary>
-    public static void ct()
+    public static void Initialize()
     {
     }
   }

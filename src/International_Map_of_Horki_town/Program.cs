@@ -1583,10 +1583,10 @@ graphabc.SetBrushColor(Color.White);
         // the calls below.
         PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
         PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
-        PABCSystem_implementation______.PABCSystem_implementation______.ct();
-        PABCExtensions_implementation______.PABCExtensions_implementation______.cv();
-        GraphABCHelper_implementation______.GraphABCHelper_implementation______.cw();
-        GraphABC_implementation______.GraphABC_implementation______.cx();
+        PABCSystem_implementation______.PABCSystem_implementation______.Initialize();
+        PABCExtensions_implementation______.PABCExtensions_implementation______.Initialize();
+        GraphABCHelper_implementation______.GraphABCHelper_implementation______.Initialize();
+        GraphABC_implementation______.GraphABC_implementation______.Initialize();
       }
     }
     public static void CreateObjects()
