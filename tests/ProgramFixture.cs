@@ -20,7 +20,7 @@ namespace International_Map_of_Horki_town.Tests
       {
         Map.EnsureRuntimeInitialized();
         Map.CreateObjects();
-        Map.LoadResources();
+        Map.Run();
       });
       thread.IsBackground = true;
       thread.Start();

@@ -116,7 +116,7 @@ namespace International_Map_of_Horki_town
     {
       EnsureRuntimeInitialized();
       CreateObjects();
-      LoadResources();
+      Run();
     }
 
     public static void mouseDown(int x, int y, int mousebutton)
@@ -484,7 +484,7 @@ namespace International_Map_of_Horki_town
       }
       
     }
-    public static void LoadResources()
+    public static void Run()
     {
       // The local is never changed, so the animation tests that include it depend only on the
       // other conditions.
