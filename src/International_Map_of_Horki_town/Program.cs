@@ -61,7 +61,7 @@ namespace International_Map_of_Horki_town
     public static Picture botn1;
     public static Picture ShirmTitle;
     public static Picture lupa;
-    public static Picture BackIcon;
+    public static Picture SpravkaIcon;
     public static Picture staru;
     public static Picture stars;
     public static Picture miniM;
@@ -97,7 +97,7 @@ namespace International_Map_of_Horki_town
     public static Picture PostText31;
     public static Picture PostText32;
     public static Picture PostText33;
-    public static Picture SpravkaTextBackground;
+    public static Picture SpravkaText;
     public static Picture allea;
     public static Picture exit;
     public static NullBasedIntArray xst;
@@ -532,7 +532,7 @@ namespace International_Map_of_Horki_town
       menu = new Picture("database\\Menu.png");
       miniM = new Picture("database\\MiniM.png");
       staru = new Picture("database\\star.png");
-      BackIcon = new Picture("database\\7.png");
+      SpravkaIcon = new Picture("database\\7.png");
       stars = new Picture("database\\star2.png");
       exit = new Picture("database\\exit.png");
       spravka = new Picture("database\\spravka.png");
@@ -554,7 +554,7 @@ namespace International_Map_of_Horki_town
       PostPicture33 = new Picture("database\\pics\\pic33.png");
       allea = new Picture("database\\HeroAllea.jpg");
       
-      SpravkaTextBackground = new Picture("database\\txts\\txts.jpg");
+      SpravkaText = new Picture("database\\txts\\txts.jpg");
       ShirmTitle = new Picture("database\\txts\\txt0.png");
       PostText21 = new Picture("database\\txts\\txt21.png");
       PostText22 = new Picture("database\\txts\\txt22.png");
@@ -1343,7 +1343,7 @@ graphabc.SetBrushColor(Color.White);
           graphabc.SetPenColor(graphabc.RGB(43,217,121));
           graphabc.SetBrushColor(graphabc.RGB(58,235,137));
           graphabc.RoundRect(20,20,60,60,30,30);
-          BackIcon.Draw(20,20);
+          SpravkaIcon.Draw(20,20);
         }
         // The title panel rises from 800 to 200 in steps of 25 (24 frames). Closing moves it back
         // down until it reaches 800, then both flags clear.
@@ -1399,7 +1399,7 @@ graphabc.SetBrushColor(Color.White);
           
           // The text is drawn before the spravka overlay, so the overlay frames the scrolling
           // text.
-          SpravkaTextBackground.Draw(ThirdPanelX,ThirdPanelY);
+          SpravkaText.Draw(ThirdPanelX,ThirdPanelY);
           spravka.Draw(0,0,graphabc.WindowWidth(),graphabc.WindowHeight());
           
           graphabc.SetPenWidth(3);
