@@ -18,11 +18,11 @@ namespace International_Map_of_Horki_town
 
         public NullBasedPictureArray Clone()
         {
-            NullBasedPictureArray a = new NullBasedPictureArray();
+            NullBasedPictureArray copy = new NullBasedPictureArray();
             // Shallow copy: both arrays then hold the same Picture objects, so drawing on one
             // shows in the other.
-            Array.Copy(NullBasedArray, a.NullBasedArray, 5);
-            return a;
+            Array.Copy(NullBasedArray, copy.NullBasedArray, 5);
+            return copy;
         }
 
         /// <summary>
