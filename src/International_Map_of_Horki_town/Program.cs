@@ -466,8 +466,8 @@ namespace International_Map_of_Horki_town
       else if ((x >= SearchPanelX + 20) && (y >= SearchPanelY + 548) && (x <= SearchPanelX + 190) && (y <= SearchPanelY + 570)) light = 13;
       else light = 0;
       }
-      // open drives the enlarged search button on the title screen. It is recomputed on every
-      // move, so leaving the box shrinks the button again.
+      // open drives the enlarged magnifier button that opens the map on the title screen. It is
+      // recomputed on every move, so leaving the box shrinks the button again.
       if ((x >= graphabc.WindowWidth() - 65) && (y >= graphabc.WindowHeight() - 55) && (x <= graphabc.WindowWidth() - 20) && (y <= graphabc.WindowHeight() - 10) && (mapsize == 1)) open = true;
       else open = false;
       for (var index = 1; index <= 14; index++)
